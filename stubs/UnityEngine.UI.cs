@@ -1,0 +1,4 @@
+// A stand-in for Unity's UI namespace.
+namespace UnityEngine.UI
+{
+}
