@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SceneMatrialSetting : MonoBehaviour
+{
+    public const string Key_MaterialCount = "MaterialCount";
+}
